@@ -6,8 +6,6 @@ namespace N6030_Control_Utility
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Agilent.BasicControls;
-
    	#region Main class
     /// <summary>
     /// Summary description for formMain.

@@ -78,7 +78,8 @@ namespace Agilent.Api.N6030A.IVI_C
         public const string Model = "N8241A";
         public const string SerialNumber = "MY49001234";
         public const string Slot = "5";
-        public const string FirmwareRevision = "A.01.04";
+        // The module reports its FPGA revision with the characters in reverse order (FirmwareVersion turns it round).
+        public const string FirmwareRevision = "40.10.A";
         public const int MemorySamples = 16777216;
         public const int DacBits = 15;
         public const int Quantum = 8;

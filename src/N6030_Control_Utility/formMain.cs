@@ -4,12 +4,6 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using System.IO;
 
-using Agilent.Measurement.SystemFramework.MMF;
-
-using N6030;  // Used for Arb class.
-using Agilent.TMFramework;
-using Agilent.Metrology.CommunicationInterface.VisaCommunication;
-
 using System.Drawing;
 
 using N6030_Control_Utility.UserControls;
@@ -319,19 +313,19 @@ namespace N6030_Control_Utility
         private void UpdatePlayModePanel()
         {
             txtWaveformFilename1.Text = Path.GetFileName(arb.QuickPlayWaveform1filename);
-            txtWaveformFilename1.Tag = txtWaveformFilename1.Text;
+            txtWaveformFilename1.Tag = arb.QuickPlayWaveform1filename;
             txtWaveformFilename1.Refresh();
 
             txtWaveformFilename2.Text = Path.GetFileName(arb.QuickPlayWaveform2filename);
-            txtWaveformFilename2.Tag = txtWaveformFilename2.Text;
+            txtWaveformFilename2.Tag = arb.QuickPlayWaveform2filename;
             txtWaveformFilename2.Refresh();
 
             txtMarkerFilenameCh1.Text = Path.GetFileName(arb.QuickPlayMarker1filename);
-            txtMarkerFilenameCh1.Tag = txtMarkerFilenameCh1.Text;
+            txtMarkerFilenameCh1.Tag = arb.QuickPlayMarker1filename;
             txtMarkerFilenameCh1.Refresh();
 
             txtMarkerFilenameCh2.Text = Path.GetFileName(arb.QuickPlayMarker2filename);
-            txtMarkerFilenameCh2.Tag = txtMarkerFilenameCh2.Text;
+            txtMarkerFilenameCh2.Tag = arb.QuickPlayMarker2filename;
             txtMarkerFilenameCh2.Refresh();
 
             rbPlayModeBurst.Checked= arb.PlayModeBurst;

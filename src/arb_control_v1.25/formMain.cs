@@ -2,8 +2,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Access = System.Runtime.InteropServices.ComTypes;
-using Agilent.BasicControls;
-using Agilent.BasicControls.Units;
 
 namespace N6030_Control_Utility
 {
@@ -265,6 +263,7 @@ namespace N6030_Control_Utility
 
 			//Required for Windows Form Designer support
 			InitializeComponent();
+			formMain_InitializeCustom();
 
 			if(showSplashScreen)
 			{

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Resources;
 using System.IO;
-using Agilent.Api.IVI_C;
 
 namespace N6030_Control_Utility
 {
@@ -371,7 +370,7 @@ namespace N6030_Control_Utility
 			{
 				if (mkr3PulseWidth.Visible == false)
 				{
-					double mkrPw = Convert.ToDouble(mkr1PulseWidth.Value);
+					double mkrPw = Convert.ToDouble(mkr3PulseWidth.Value);
 					mkr3PulseWidth.Visible = true;
 					if (mkrPw < (mkrPulseWidthIncrement * 1E9))
 					{
@@ -403,7 +402,7 @@ namespace N6030_Control_Utility
 			{
 				if (mkr4PulseWidth.Visible == false)
 				{
-					double mkrPw = Convert.ToDouble(mkr1PulseWidth.Value);
+					double mkrPw = Convert.ToDouble(mkr4PulseWidth.Value);
 					mkr4PulseWidth.Visible = true;
 					if (mkrPw < (mkrPulseWidthIncrement * 1E9))
 					{
@@ -432,7 +431,7 @@ namespace N6030_Control_Utility
 			{
 				if (mkr5PulseWidth.Visible == false)
 				{
-					double mkrPw = Convert.ToDouble(mkr1PulseWidth.Value);
+					double mkrPw = Convert.ToDouble(mkr5PulseWidth.Value);
 					mkr5PulseWidth.Visible = true;
 					if (mkrPw < (mkrPulseWidthIncrement*1E9))
 					{
@@ -459,7 +458,7 @@ namespace N6030_Control_Utility
 			{
 				if (mkr6PulseWidth.Visible == false)
 				{
-					double mkrPw = Convert.ToDouble(mkr1PulseWidth.Value);
+					double mkrPw = Convert.ToDouble(mkr6PulseWidth.Value);
 					mkr6PulseWidth.Visible = true;
 					if (mkrPw < (mkrPulseWidthIncrement*1E9))
 					{
