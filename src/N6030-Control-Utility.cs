@@ -32,7 +32,6 @@ namespace N6030_Control_Utility
             if (this.segmentDlg.OKed) {
                 if (this.segmentDlg.Waveform1filename != "" || this.segmentDlg.Waveform2filename != "") {
                     this.updateSegmentList(ref item);
-                    this.lvSegmentList.Items[index] = item;
                     this.lvSegmentList.Items[index].Selected = true;
                     if (this.arb.DdsMode) {
                         UpdateDdsSeqPanel();
