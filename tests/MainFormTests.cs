@@ -615,8 +615,8 @@ namespace N6030_Control_Utility.Tests
 			this.Click("btnSeqAdd_Click");
 			this.Click("rbPlayModeBurst_Click");
 			string setup = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "n6030.set");
-			this.arb.StateFilename = setup;
-			this.Click("menuItemFileSave_Click");
+			this.AnswerFileDialog("saveStateFileDialog", setup);
+			this.Click("menuItemFileSaveAs_Click");
 			Assert.True(File.Exists(setup));
 
 			this.Click("rbPlayModeCont_Click");
