@@ -167,12 +167,17 @@ namespace Agilent.Api.N6030A.IVI_C
 
         // ---------------------------------------------------------------- attributes
 
-        public int GetAttributeViInt32(uint vi, string repCapName, uint attributeId, ref int value)
+        private int Get<T>(uint vi, string repCapName, uint attributeId, AttrType type, ref T value)
         {
             object v = null;
-            int status = Call(vi, s => { v = Module.Get(s, attributeId, repCapName, AttrType.Int32, false); return 0; });
-            if (status == 0) value = (int)v;
+            int status = Call(vi, s => { v = Module.Get(s, attributeId, repCapName, type, false); return 0; });
+            if (status == 0) value = (T)v;
             return status;
+        }
+
+        public int GetAttributeViInt32(uint vi, string repCapName, uint attributeId, ref int value)
+        {
+            return Get(vi, repCapName, attributeId, AttrType.Int32, ref value);
         }
 
         public int SetAttributeViInt32(uint vi, string repCapName, uint attributeId, int value)
@@ -182,10 +187,7 @@ namespace Agilent.Api.N6030A.IVI_C
 
         public int GetAttributeViReal64(uint vi, string repCapName, uint attributeId, ref double value)
         {
-            object v = null;
-            int status = Call(vi, s => { v = Module.Get(s, attributeId, repCapName, AttrType.Real64, false); return 0; });
-            if (status == 0) value = (double)v;
-            return status;
+            return Get(vi, repCapName, attributeId, AttrType.Real64, ref value);
         }
 
         public int SetAttributeViReal64(uint vi, string repCapName, uint attributeId, double value)
@@ -195,10 +197,7 @@ namespace Agilent.Api.N6030A.IVI_C
 
         public int GetAttributeViBoolean(uint vi, string repCapName, uint attributeId, ref bool value)
         {
-            object v = null;
-            int status = Call(vi, s => { v = Module.Get(s, attributeId, repCapName, AttrType.Boolean, false); return 0; });
-            if (status == 0) value = (bool)v;
-            return status;
+            return Get(vi, repCapName, attributeId, AttrType.Boolean, ref value);
         }
 
         public int SetAttributeViBoolean(uint vi, string repCapName, uint attributeId, bool value)
@@ -208,10 +207,7 @@ namespace Agilent.Api.N6030A.IVI_C
 
         public int GetAttributeViString(uint vi, string repCapName, uint attributeId, ref string value)
         {
-            object v = null;
-            int status = Call(vi, s => { v = Module.Get(s, attributeId, repCapName, AttrType.String, false); return 0; });
-            if (status == 0) value = (string)v;
-            return status;
+            return Get(vi, repCapName, attributeId, AttrType.String, ref value);
         }
 
         public int SetAttributeViString(uint vi, string repCapName, uint attributeId, string value)
