@@ -96,15 +96,15 @@ namespace N6030_Control_Utility.Tests
 		}
 
 		/// <summary>
-		/// Answers OK to the next message box with this caption and returns a function telling whether it came.
+		/// Answers the next message box with this caption (OK, or the button named) and returns a function telling whether it came.
 		/// </summary>
-		private static Func<bool> AnswerMessage(string caption)
+		private static Func<bool> AnswerMessage(string caption, string button = "OK")
 		{
 			bool shown = false;
 			Answer(f => f.Text == caption, f =>
 			{
 				shown = true;
-				f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+				f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
 			});
 			return () => shown;
 		}
@@ -386,7 +386,21 @@ namespace N6030_Control_Utility.Tests
 			this.Click("picClockSample_Click");
 			Assert.True(this.arb.ClockExtSampleClock);
 			Assert.Equal(500e6, this.arb.ClockExtSampleClockFreq, 0);
-			Assert.Equal(500m, this.Get<NumericUpDown>("numericUDClockExtClkFreq").Value);
+			NumericUpDown freq = this.Get<NumericUpDown>("numericUDClockExtClkFreq");
+			Assert.Equal(500m, freq.Value);
+
+			// a new frequency in the box is asked for: Cancel keeps the external clock as it was, OK takes the new one
+			freq.Value = 600;
+			Func<bool> asked = AnswerMessage("Confim External Clock Source Frequency Change", "Cancel");
+			this.Click("numericUDClockExtClkFreq_Leave");
+			Assert.True(asked());
+			Assert.True(this.arb.ClockExtSampleClock);
+			Assert.Equal(500m, freq.Value);
+			freq.Value = 600;
+			AnswerMessage("Confim External Clock Source Frequency Change");
+			this.Click("numericUDClockExtClkFreq_Leave");
+			Assert.True(this.arb.ClockExtSampleClock);
+			Assert.Equal(600e6, this.arb.SampleClockFreq, 0);
 			this.Click("picClockSample_Click");
 			Assert.False(this.arb.ClockExtSampleClock);
 
@@ -435,6 +449,18 @@ namespace N6030_Control_Utility.Tests
 			Assert.Equal(100e-9, this.arb.GetMarkerDelay(0), 12);
 			this.Get<NumericUpDown>("mkr2PulseWidth").Value = 50;
 			Assert.Equal(50e-9, this.arb.GetMarkerPulseWidth(1), 12);
+
+			// a source without a pulse width zeroes it; one with a pulse width gets the shown width back
+			for (int i = 0; i < 2; i++)
+			{
+				ComboBox source = this.Get<ComboBox>("comboBoxMarkerSource" + (i + 1));
+				source.SelectedIndex = 9;
+				this.Get<NumericUpDown>("mkr" + (i + 1) + "PulseWidth").Value = 50;
+				source.SelectedIndex = 0;
+				Assert.Equal(0, this.arb.GetMarkerPulseWidth(i));
+				source.SelectedIndex = 9;
+				Assert.Equal(50e-9, this.arb.GetMarkerPulseWidth(i), 12);
+			}
 
 			ComboBox lxi = this.Get<ComboBox>("comboBoxBPMkrSource1");
 			lxi.SelectedIndex = 9;

@@ -173,8 +173,9 @@ namespace N6030_Control_Utility
 
 		private void extClkChangeVerify()
 		{
-			arb.ClockExtSampleClock = false;
+			bool extClockOrg = arb.ClockExtSampleClock;
 			double sampleRateOrg = arb.SampleClockFreq;
+			arb.ClockExtSampleClock = false;
 			if (System.Windows.Forms.MessageBox.Show("Ensure the external clock source is present and set to " +
 				Convert.ToString(Convert.ToDouble(numericUDClockExtClkFreq.Value)) + " MHz.",
 				"Confim External Clock Source Frequency Change",
@@ -189,6 +190,7 @@ namespace N6030_Control_Utility
 			}
 			else
 			{
+				arb.ClockExtSampleClock = extClockOrg;
 				try
 				{
 					numericUDClockExtClkFreq.Value = Convert.ToDecimal( arb.ClockExtSampleClockFreq / 1E6 );
@@ -272,7 +274,7 @@ namespace N6030_Control_Utility
 				}
 				if (Math.Abs(guiMkrPw - currMkrPw) > 1E-15) //can't use mkrPw != currMkrPw since we are comparing floating point values. Milli-femto will be rounded to femto upon writing to the hardware.
 				{
-					nud.Value = Convert.ToDecimal(guiMkrPw);
+					nud.Value = Convert.ToDecimal(currMkrPw);
 				}
 			}
 		}
@@ -318,6 +320,7 @@ namespace N6030_Control_Utility
 					if (_bypassIsOkAndFails)
 					{
 						mkr1PulseWidth.Value = Convert.ToDecimal(mkrPw);
+						arb.SetMarkerPulseWidth(0, mkrPw * 1E-9);
 					}
 				}
 			}
@@ -348,6 +351,7 @@ namespace N6030_Control_Utility
 						mkrPw = (mkrPulseWidthIncrement * 1E9);
 					}
 					mkr2PulseWidth.Value = Convert.ToDecimal(mkrPw);
+					arb.SetMarkerPulseWidth(1, mkrPw * 1E-9);
 				}
 			}
 			if (arb.DdsMode == true)
@@ -377,6 +381,7 @@ namespace N6030_Control_Utility
 						mkrPw = (mkrPulseWidthIncrement * 1E9);
 					}
 					mkr3PulseWidth.Value = Convert.ToDecimal(mkrPw);
+					arb.SetMarkerPulseWidth(2, mkrPw * 1E-9);
 				}
 			}
 			if (arb.DdsMode == true)
@@ -409,6 +414,7 @@ namespace N6030_Control_Utility
 						mkrPw = (mkrPulseWidthIncrement * 1E9);
 					}
 					mkr4PulseWidth.Value = Convert.ToDecimal(mkrPw);
+					arb.SetMarkerPulseWidth(3, mkrPw * 1E-9);
 				}
 				if (arb.DdsMode == true)
 					UpdateMarker4DelayObjects();
@@ -438,6 +444,7 @@ namespace N6030_Control_Utility
 						mkrPw = (mkrPulseWidthIncrement*1E9);
 					}
 					mkr5PulseWidth.Value = Convert.ToDecimal(mkrPw);
+					arb.SetMarkerPulseWidth(4, mkrPw * 1E-9);
 				}
 			}
 		}
@@ -465,6 +472,7 @@ namespace N6030_Control_Utility
 						mkrPw = (mkrPulseWidthIncrement*1E9);
 					}
 					mkr6PulseWidth.Value = Convert.ToDecimal(mkrPw);
+					arb.SetMarkerPulseWidth(5, mkrPw * 1E-9);
 				}
 			}
 		}
