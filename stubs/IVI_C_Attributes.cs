@@ -1,5 +1,5 @@
 // Stand-in for the Agilent N6030A IVI-C driver (Agilent.Api.N6030A.IVI_C): the ids of the attributes that
-// N6030Class.cs reads and writes on the simulated N8241A module at PXI16::15::0::INSTR.
+// N6030Instrument.cs reads and writes on the simulated N8241A module at PXI16::15::0::INSTR.
 // The comment after each id says where it lives: module (null channel name), channel ("1", "2"), the trigger or
 // marker selected with IVIA_RepeatedCapabilityTrigger / IVIA_RepeatedCapabilityMarker ("1".."6"), the session,
 // or an LXI event ("LAN0".."LXI7", "EXT").

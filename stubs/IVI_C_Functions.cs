@@ -1,5 +1,5 @@
 // Stand-in for the Agilent N6030A IVI-C driver (Agilent.Api.N6030A.IVI_C.IVI_C_Functions): the driver calls that
-// N6030Class.cs and N6030Browser.cs make, on one simulated N8241A module at PXI16::15::0::INSTR (SimulatedModule.cs).
+// N6030Instrument.cs and N6030Browser.cs make, on one simulated N8241A module at PXI16::15::0::INSTR (SimulatedModule.cs).
 // Every call returns a status: 0 success, negative error (GetErrorInfo tells why), positive warning.
 // Sessions are kept for the whole process, as the driver library would; every session shares the one module.
 

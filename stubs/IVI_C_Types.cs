@@ -1,5 +1,5 @@
 // Stand-in for the Agilent N6030A IVI-C driver (Agilent.Api.N6030A.IVI_C): the value types that
-// N6030Class.cs names, as the simulated N8241A module at PXI16::15::0::INSTR understands them.
+// N6030Instrument.cs names, as the simulated N8241A module at PXI16::15::0::INSTR understands them.
 
 using System;
 
@@ -83,7 +83,7 @@ namespace Agilent.Api.N6030A.IVI_C
             ClockSync = 1
         }
 
-        /// <summary>Play mode of a channel; N6030Class.cs reads Burst as 1.</summary>
+        /// <summary>Play mode of a channel; N6030Instrument.cs reads Burst as 1.</summary>
         public enum StreamingPlayMode
         {
             Continuous = 0,

@@ -212,7 +212,7 @@ namespace Agilent.Api.N6030A.IVI_C
             return resource != null && string.Equals(resource.Trim(), Resource, StringComparison.OrdinalIgnoreCase);
         }
 
-        /// <summary>The option list, indexed as N6030Class.cs reads it.</summary>
+        /// <summary>The option list, indexed as N6030Instrument.cs reads it.</summary>
         public int[] Options()
         {
             // 0 memory size, 1 DAC bits, 2 not used by this model, 3 625 MS/s only, 4 dynamic sequencing, 5 DDS
