@@ -562,7 +562,7 @@ namespace N6030_Control_Utility.Tests
 
 			// modify the selected (last) entry, then move it up to the top
 			AnswerLoopCount(4);
-			this.Click("BtnSeqMod_Click");
+			this.Click("btnSeqMod_Click");
 			this.Click("btnSeqUP_Click");
 			this.Click("btnSeqUP_Click");
 			Assert.Equal(new[] { "1", "2", "3" }, this.Column(sequence, 0));
@@ -616,7 +616,7 @@ namespace N6030_Control_Utility.Tests
 				Call(dlg, "btnOK_Click");
 			});
 			Select(view, 0);
-			this.Click("BtnSeqMod_Click");
+			this.Click("btnSeqMod_Click");
 			entry = (DdsPacket) this.Get<System.Collections.ArrayList>("ddsList")[0];
 			Assert.True(flagged());
 			Assert.True(entry.DataValid);

@@ -1163,7 +1163,7 @@ namespace N6030_Control_Utility
             return true;
         }
 
-        public bool getOptionsUgly(string address, out int[] options)
+        public bool getOptionsFromResource(string address, out int[] options)
         {
             int[] optReturn = new int[N6030_NUM_OF_OPTIONS];
 

@@ -68,7 +68,7 @@ namespace N6030_Control_Utility {
 			this.btnOK.Size = new System.Drawing.Size(88, 24);
 			this.btnOK.TabIndex = 0;
 			this.btnOK.Text = "OK";
-			this.btnOK.Click += new System.EventHandler(this.btnDone_Click);
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnRefresh
 			// 
@@ -77,7 +77,7 @@ namespace N6030_Control_Utility {
 			this.btnRefresh.Size = new System.Drawing.Size(96, 24);
 			this.btnRefresh.TabIndex = 1;
 			this.btnRefresh.Text = "Refresh";
-			this.btnRefresh.Click += new System.EventHandler(this.btnConnect_Click);
+			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
 			// 
 			// btnCancel
 			// 
@@ -87,7 +87,7 @@ namespace N6030_Control_Utility {
 			this.btnCancel.Size = new System.Drawing.Size(96, 24);
 			this.btnCancel.TabIndex = 2;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new System.EventHandler(this.btnDisconnect_Click);
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// lbNoArbs
 			// 
@@ -172,16 +172,16 @@ namespace N6030_Control_Utility {
 			}
 			lvArbs.EndUpdate();
 		}
-		private void btnConnect_Click(object sender, System.EventArgs e) {
+		private void btnRefresh_Click(object sender, System.EventArgs e) {
 			Discover();
 		}
-		private void btnDone_Click(object sender, System.EventArgs e) {
+		private void btnOK_Click(object sender, System.EventArgs e) {
 			if (lvArbs.SelectedItems.Count==1) {
 				selectedIndex=lvArbs.SelectedItems[0].Index;
 			}
 			this.Close();
 		}
-		private void btnDisconnect_Click(object sender, System.EventArgs e) {
+		private void btnCancel_Click(object sender, System.EventArgs e) {
 			this.Close();
 		}
 

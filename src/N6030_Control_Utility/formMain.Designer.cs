@@ -2220,7 +2220,7 @@ namespace N6030_Control_Utility
             this.btnSeqMod.Size = new System.Drawing.Size(72, 24);
             this.btnSeqMod.TabIndex = 11;
             this.btnSeqMod.Text = "Modify";
-            this.btnSeqMod.Click += new System.EventHandler(this.BtnSeqMod_Click);
+            this.btnSeqMod.Click += new System.EventHandler(this.btnSeqMod_Click);
             // 
             // btnSeqAdd
             // 

@@ -178,20 +178,20 @@ namespace N6030_Control_Utility
          * lvSequenceList_DoubleClick()
          * */
         private void lvSequenceList_DoubleClick(object sender, System.EventArgs e) {
-            this.BtnSeqMod_Click(sender, e);
+            this.btnSeqMod_Click(sender, e);
         }
         /*
          * ddsView_DoubleClick()
          * */
         private void ddsView_DoubleClick(object sender, System.EventArgs e) {
-            this.BtnSeqMod_Click(sender, e);
+            this.btnSeqMod_Click(sender, e);
         }
 
        
         /*
          * btnSeqMod_Click()
          * */
-        private void BtnSeqMod_Click(object sender, System.EventArgs e) {
+        private void btnSeqMod_Click(object sender, System.EventArgs e) {
             if (this.arb.DdsMode) {
                 if (ddsView.SelectedItems.Count != 1) {
                     return;

@@ -254,11 +254,10 @@ namespace N6030_Control_Utility
 			mkr3PulseWidth.Visible = mkrPwAdjIsOk(comboBoxMarkerSource3.SelectedIndex);
 			mkr5PulseWidth.Visible = mkrPwAdjIsOk(comboBoxMarkerSource5.SelectedIndex);
 			mkr6PulseWidth.Visible = mkrPwAdjIsOk(comboBoxMarkerSource6.SelectedIndex);
-			bool _tmpEnable = mkrPwAdjIsOk(comboBoxMarkerSource3.SelectedIndex);
-			_tmpEnable = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
-			if (_tmpEnable)
-				_tmpEnable = (arb.SyncClockMode != 1);
-			mkr4PulseWidth.Visible = _tmpEnable;
+			bool mkr4PwAdjIsOk = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
+			if (mkr4PwAdjIsOk)
+				mkr4PwAdjIsOk = (arb.SyncClockMode != 1);
+			mkr4PulseWidth.Visible = mkr4PwAdjIsOk;
 		}
 
 		private void CoupleSinglePulseWidth(int mkrNum, ref NumericUpDown nud)
@@ -304,20 +303,20 @@ namespace N6030_Control_Utility
 				if (mkr1PulseWidth.Visible == false)
 				{
 					double mkrPw = Convert.ToDouble(mkr1PulseWidth.Value);
-					double _checkVal = mkrPulseWidthIncrement * 1E9;
-					bool _bypassIsOkAndFails = false;
+					double minMkrPw = mkrPulseWidthIncrement * 1E9;
+					bool mkrPwChanged = false;
 					mkr1PulseWidth.Visible = true;
-					if (mkrPw < _checkVal)
+					if (mkrPw < minMkrPw)
 					{
-						mkrPw =_checkVal;
-						_bypassIsOkAndFails = true;
+						mkrPw =minMkrPw;
+						mkrPwChanged = true;
 					}
 					double currMkrPw = arb.GetMarkerPulseWidth(0) * 1E9;
 					if (Math.Abs(currMkrPw - mkrPw) > 1E-15) //can't use != since we are comparing flaoting point values
 					{
-						_bypassIsOkAndFails = true;
+						mkrPwChanged = true;
 					}
-					if (_bypassIsOkAndFails)
+					if (mkrPwChanged)
 					{
 						mkr1PulseWidth.Value = Convert.ToDecimal(mkrPw);
 						arb.SetMarkerPulseWidth(0, mkrPw * 1E-9);
@@ -392,10 +391,10 @@ namespace N6030_Control_Utility
 		{
 			if (updatingPanels == true) return;
 			arb.SetMarkerAssignment(3, comboBoxMarkerSource4.SelectedIndex);
-			bool _tmpEnable = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
-			if (arb.SyncClockMode == 1) _tmpEnable = false;
+			bool mkr4PwAdjIsOk = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
+			if (arb.SyncClockMode == 1) mkr4PwAdjIsOk = false;
 
-			if (!_tmpEnable)
+			if (!mkr4PwAdjIsOk)
 			{
 				if (mkr4PulseWidth.Visible)
 				{

@@ -23,7 +23,7 @@ namespace N6030_Control_Utility
 		private const string OPTION_DYNAMIC_SEQUENCING = "300";
 		private const string OPTION_DDS = "330";
 
-		// indexes in the list getOptionsUgly returns (see parseOptionList)
+		// indexes in the list getOptionsFromResource returns (see parseOptionList)
 		private const int OPTION_INDEX_DYNAMIC_SEQUENCING = 4;
 		private const int OPTION_INDEX_DDS = 5;
 
@@ -213,7 +213,7 @@ namespace N6030_Control_Utility
 			{
 				this.arb = new N6030Instrument();
 			}
-			if (this.arb.getOptionsUgly(address, out installed))
+			if (this.arb.getOptionsFromResource(address, out installed))
 			{
 				if (installed[OPTION_INDEX_DYNAMIC_SEQUENCING] != 0)
 				{
