@@ -290,7 +290,7 @@ namespace N6030_Control_Utility
             markerAssignment = new int[N6030_NUM_OF_MARKERS];
 
             //LXI sync functions
-            syncClockMode = 0;
+            syncClockMode = N6030_Control_Utility.SyncClockMode.Disabled;
             intClkOut = !clockExtSampleClock;
             syncClkOut = false;
             triggerDelayIncrement = 0;
@@ -630,7 +630,7 @@ namespace N6030_Control_Utility
                 ClockExtRef = false;
                 ClockExtSampleClock = false;
                 ClockExtSampleClockFreq = N6030_OFFLINE_DDS_AMP_SLOPE_MAX;
-                SyncClockMode = 0;
+                SyncClockMode = N6030_Control_Utility.SyncClockMode.Disabled;
                 IntClkOut = !ClockExtSampleClock;
                 SyncClkOut = false;
             }
@@ -3101,13 +3101,13 @@ namespace N6030_Control_Utility
 						}
 
 						if (clockSync == (int)Agilent.Api.N6030A.IVI_C.IVI_C_Types.ClockSync.DriftCorrection_10ppm)
-							syncClockMode = 1;
+							syncClockMode = N6030_Control_Utility.SyncClockMode.Master;
 						else
-							syncClockMode = 2;
+							syncClockMode = N6030_Control_Utility.SyncClockMode.Slave;
 					}
 					else
 					{
-						syncClockMode = 0;
+						syncClockMode = N6030_Control_Utility.SyncClockMode.Disabled;
 					}
                 }
                 return syncClockMode;
@@ -3118,7 +3118,7 @@ namespace N6030_Control_Utility
                 {
                     switch (value)
                     {
-                        case 0:
+                        case N6030_Control_Utility.SyncClockMode.Disabled:
                             if (driver.ConfigureClockSync(instrHandle, false, Agilent.Api.N6030A.IVI_C.IVI_C_Types.ClockSync.DriftCorrection_10ppm) != 0)
                             {
 								driver.GetErrorInfo(instrHandle, ref lastErrorCode, ref secondaryErrorCode, ref lastErrorMsg);
@@ -3126,7 +3126,7 @@ namespace N6030_Control_Utility
                                 return;
                             }
                             break;
-                        case 1:
+                        case N6030_Control_Utility.SyncClockMode.Master:
                             if (driver.ConfigureClockSync(instrHandle, true, Agilent.Api.N6030A.IVI_C.IVI_C_Types.ClockSync.DriftCorrection_10ppm) != 0)
                             {
 								driver.GetErrorInfo(instrHandle, ref lastErrorCode, ref secondaryErrorCode, ref lastErrorMsg);
@@ -3159,7 +3159,7 @@ namespace N6030_Control_Utility
             {
                 if (isConnected)
                 {
-                    if (SyncClockMode == 0)
+                    if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Disabled)
                     {
 
 						if (driver.GetAttributeViBoolean(instrHandle, null,
@@ -3170,7 +3170,7 @@ namespace N6030_Control_Utility
 							Errors.Add(lastErrorCode, lastErrorMsg);
 						}
                     }
-                    else if (SyncClockMode == 1)
+                    else if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Master)
                     {
                         syncClkOut = true;
                     }
@@ -3186,7 +3186,7 @@ namespace N6030_Control_Utility
             {
 				if (isConnected)
 				{
-					if (SyncClockMode == 0)
+					if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Disabled)
 					{
 						if (driver.SetAttributeViBoolean(instrHandle, null,
 							Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ExportSyncClock, value) != 0)
@@ -3197,7 +3197,7 @@ namespace N6030_Control_Utility
 
 						syncClkOut = value;
 					}
-					else if (SyncClockMode == 1)
+					else if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Master)
 					{
 						syncClkOut = true;
 					}
@@ -3345,7 +3345,7 @@ namespace N6030_Control_Utility
 
                     switch (trgDestination)
                     {
-                        case 0:
+                        case TriggerAssignments.Start:
  							if (driver.SetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OutputTriggerSource,
 								attr | (int)Agilent.Api.N6030A.IVI_C.IVI_C_Types.OutputTriggerSource.Export_Configured_Output_Trigger) != 0)
@@ -3354,7 +3354,7 @@ namespace N6030_Control_Utility
 							}
 
                             break;
-                        case 1:
+                        case TriggerAssignments.Resume:
                             if (driver.SetAttributeViInt32(instrHandle, "1",
                                                            Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IAVE_ExternalTriggerSource,
                                                             attr) != 0)
@@ -3362,7 +3362,7 @@ namespace N6030_Control_Utility
                                 throw new Exception();
                             }
                             break;
-                        case 2:
+                        case TriggerAssignments.Hold:
                             if( ddsMode )
                             {
                                 if(driver.SetAttributeViInt32(instrHandle, "1",
@@ -3382,7 +3382,7 @@ namespace N6030_Control_Utility
                                 }
                             }
                             break;
-                        case 3:
+                        case TriggerAssignments.Stop:
                             if (driver.SetAttributeViInt32(instrHandle, "1",
                                                            Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformMarkerPeriodSource,
                                                            attr) != 0)
@@ -3390,7 +3390,7 @@ namespace N6030_Control_Utility
                                 throw new Exception();
                             }
                             break;
-                        case 4:
+                        case TriggerAssignments.ScenJump:
                             if( driver.SetAttributeViInt32(instrHandle, "1",
                                                            Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OperationEventSource,
                                                            attr) != 0)
@@ -3398,7 +3398,7 @@ namespace N6030_Control_Utility
                                 throw new Exception();
                             }
                             break;
-                        case 5:
+                        case TriggerAssignments.WfmAdvance:
                             if( driver.SetAttributeViInt32(instrHandle, "1",
                                                            Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OperationRequiredSource,
                                                            attr) != 0)
@@ -3406,7 +3406,7 @@ namespace N6030_Control_Utility
                                 throw new Exception();
                             }
                             break;
-                        case 6:
+                        case TriggerAssignments.ScenAdvance:
                             if( driver.SetAttributeViInt32(instrHandle, "1",
                                                            1150035u,
                                                            attr) != 0)
@@ -3445,7 +3445,7 @@ namespace N6030_Control_Utility
 
 					switch (trgDestination)
 					{
-						case 0:
+						case TriggerAssignments.Start:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OutputTriggerSource, ref temp) != 0)
 							{
@@ -3453,42 +3453,42 @@ namespace N6030_Control_Utility
 							}
 
 							break;
-						case 1:
+						case TriggerAssignments.Resume:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IAVE_ExternalTriggerSource, ref temp) != 0)
 							{
 								throw new Exception();
 							}
 							break;
-						case 2:
+						case TriggerAssignments.Hold:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIARead_StatusTriggerActiveSource, ref temp) != 0)
 							{
 								throw new Exception();
 							}
 							break;
-						case 3:
+						case TriggerAssignments.Stop:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformMarkerPeriodSource, ref temp) != 0)
 							{
 								throw new Exception();
 							}
 							break;
-						case 4:
+						case TriggerAssignments.ScenJump:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OperationEventSource, ref temp) != 0)
 							{
 								throw new Exception();
 							}
 							break;
-						case 5:
+						case TriggerAssignments.WfmAdvance:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_OperationRequiredSource, ref temp) != 0)
 							{
 								throw new Exception();
 							}
 							break;
-						case 6:
+						case TriggerAssignments.ScenAdvance:
 							if (driver.GetAttributeViInt32(instrHandle, "1",
 								1150035u, ref temp) != 0)
 							{
@@ -3506,11 +3506,11 @@ namespace N6030_Control_Utility
 						return triggerAssignment[trgDestination];
 					}
 
-					if (trgDestination == 0)
+					if (trgDestination == TriggerAssignments.Start)
 					{
 						temp &= unchecked((int)~Agilent.Api.N6030A.IVI_C.IVI_C_Types.OutputTriggerSource.Export_Configured_Output_Trigger);
 					}
-					else if (trgDestination == 2 && this.DdsMode)
+					else if (trgDestination == TriggerAssignments.Hold && this.DdsMode)
 					{
 						temp &= ~(int)Agilent.Api.N6030A.IVI_C.IVI_C_Types.SWTriggerId.Trigger_3;
 					}
@@ -4540,7 +4540,7 @@ namespace N6030_Control_Utility
             if (isConnected)
             {
 
-                bool genMarker = playModeBurst && SyncClockMode == 1;
+                bool genMarker = playModeBurst && SyncClockMode == N6030_Control_Utility.SyncClockMode.Master;
                 int samples = 0;
 
                 if (wfmsReady)
@@ -4755,7 +4755,7 @@ namespace N6030_Control_Utility
 
         public void StopDdsScenario()
         {
-            if (SyncClockMode == 1)
+            if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Master)
             {
                 generateSoftwareMarker(2);
             }
@@ -4841,7 +4841,7 @@ namespace N6030_Control_Utility
         {
             if (isConnected)
             {
-                bool genMarker = playModeBurst && SyncClockMode == 1;
+                bool genMarker = playModeBurst && SyncClockMode == N6030_Control_Utility.SyncClockMode.Master;
 
                 if (wfmsReady)
                 {
@@ -5024,7 +5024,7 @@ namespace N6030_Control_Utility
         {
             if (isConnected)
             {
-                bool genMarker = playModeBurst && SyncClockMode == 1;
+                bool genMarker = playModeBurst && SyncClockMode == N6030_Control_Utility.SyncClockMode.Master;
 
                 if (DdsScenarioReady)
                 {
@@ -5145,11 +5145,11 @@ namespace N6030_Control_Utility
             // arming was fine, go start it...
             StartPlaying();
 
-            if (SyncClockMode == 1)
+            if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Master)
             {
                 swMarker();
             }
-            else if (SyncClockMode == 0)
+            else if (SyncClockMode == N6030_Control_Utility.SyncClockMode.Disabled)
             {
                 swTrigger();
             }

@@ -47,10 +47,10 @@ namespace N6030_Control_Utility {
             mkrDelayMax = GetMarkerDelayMax();
             mkrDelayMin = GetMarkerDelayMin();
             mkrPulseWidthMax = GetMarkerPulseWidthMax();
-            arb.SetTriggerAssignment(0, 0);
-            arb.SetTriggerAssignment(1, 0);
-            arb.SetTriggerAssignment(2, 0);
-            arb.SetTriggerAssignment(3, 0);
+            arb.SetTriggerAssignment(TriggerAssignments.Start, 0);
+            arb.SetTriggerAssignment(TriggerAssignments.Resume, 0);
+            arb.SetTriggerAssignment(TriggerAssignments.Hold, 0);
+            arb.SetTriggerAssignment(TriggerAssignments.Stop, 0);
 
             arb.GetInterpolationRatioMinMax(ref interpolationRatioMin, ref interpolationRatioMax);
             InterpolationRatio = arb.InterpolationRatio;
@@ -188,10 +188,10 @@ namespace N6030_Control_Utility {
             UpdateClockPanel();
             UpdateTriggerPanel();
             UpdateMarkerPanel();
-            if (arb.SyncClockMode == 1) {
+            if (arb.SyncClockMode == SyncClockMode.Master) {
                 if (syncSetupDlg == null) syncSetupDlg = new SyncSetupDialog();
                 if (syncSetupDlg.ShowMe) syncSetupDlg.ShowDialog();
-            } else if (arb.SyncClockMode == 2) {
+            } else if (arb.SyncClockMode == SyncClockMode.Slave) {
                 btnSequencePlay.Text = "Arm";
                 btnQuickPlay.Text = "Arm";
             }
@@ -244,7 +244,7 @@ namespace N6030_Control_Utility {
 
         private void btnDdsSequenceStart_Click(object sender, System.EventArgs e) {
             if (arb.DdsScenarioReady) {
-                if (arb.SyncClockMode == 2) {
+                if (arb.SyncClockMode == SyncClockMode.Slave) {
                     MessageBox.Show("To play a dds sequence on a slave module, press: Arm on " +
                         "the slave module, Arm on the master module, Play on the master " +
                         "module.", "Button Inoperative in Slave Sync Mode",

@@ -222,7 +222,7 @@ namespace N6030_Control_Utility
 
 		private void picMarkerInvM4_Click(object sender, System.EventArgs e)
 		{
-			if (arb.SyncClockMode == 1)
+			if (arb.SyncClockMode == SyncClockMode.Master)
 				return;
 			arb.SetMarkerInverted(3, !arb.GetMarkerInverted(3));
 			UpdateMarkerPanel();
@@ -256,7 +256,7 @@ namespace N6030_Control_Utility
 			mkr6PulseWidth.Visible = mkrPwAdjIsOk(comboBoxMarkerSource6.SelectedIndex);
 			bool mkr4PwAdjIsOk = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
 			if (mkr4PwAdjIsOk)
-				mkr4PwAdjIsOk = (arb.SyncClockMode != 1);
+				mkr4PwAdjIsOk = (arb.SyncClockMode != SyncClockMode.Master);
 			mkr4PulseWidth.Visible = mkr4PwAdjIsOk;
 		}
 
@@ -392,7 +392,7 @@ namespace N6030_Control_Utility
 			if (updatingPanels == true) return;
 			arb.SetMarkerAssignment(3, comboBoxMarkerSource4.SelectedIndex);
 			bool mkr4PwAdjIsOk = mkrPwAdjIsOk(comboBoxMarkerSource4.SelectedIndex);
-			if (arb.SyncClockMode == 1) mkr4PwAdjIsOk = false;
+			if (arb.SyncClockMode == SyncClockMode.Master) mkr4PwAdjIsOk = false;
 
 			if (!mkr4PwAdjIsOk)
 			{
@@ -512,7 +512,7 @@ namespace N6030_Control_Utility
 
 		private void picTriggerInvT4_Click(object sender, System.EventArgs e)
 		{
-			if (arb.SyncClockMode != 0)
+			if (arb.SyncClockMode != SyncClockMode.Disabled)
 				return;
 			arb.SetTriggerInverted(3, !arb.GetTriggerInverted(3));
 			UpdateTriggerPanel();
@@ -575,7 +575,7 @@ namespace N6030_Control_Utility
 			arb.PlayModeBurst = true;
 			updatingPanels = true;
 			UpdatePlayModePanel();
-			if (arb.SyncClockMode != 0)
+			if (arb.SyncClockMode != SyncClockMode.Disabled)
 			{
 				UpdateMarkerPanel();
 				UpdateTriggerPanel();
@@ -588,7 +588,7 @@ namespace N6030_Control_Utility
 			arb.PlayModeBurst = false;
 			updatingPanels = true;
 			UpdatePlayModePanel();
-			if (arb.SyncClockMode != 0)
+			if (arb.SyncClockMode != SyncClockMode.Disabled)
 			{
 				UpdateMarkerPanel();
 				UpdateTriggerPanel();
@@ -598,7 +598,7 @@ namespace N6030_Control_Utility
 
 		private void btnStartBurst_Click(object sender, System.EventArgs e)
 		{
-			if (arb.SyncClockMode == 1)
+			if (arb.SyncClockMode == SyncClockMode.Master)
 			{
 				if (arb.GetMarkerAssignment(3) != 9)
 				{
@@ -611,7 +611,7 @@ namespace N6030_Control_Utility
 					return;
 				}
 			}
-			else if (arb.SyncClockMode == 2)
+			else if (arb.SyncClockMode == SyncClockMode.Slave)
 			{
 				MessageBox.Show("To start waveform playback, press: Play on Slave module(s), Play on Master module, Start on Master module.",
 					"Button Inoperative in Slave Sync Mode", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -356,7 +356,7 @@ namespace N6030_Control_Utility
         {
             ResourceManager manager = new ResourceManager(typeof(formMain));
 
-            if (arb.SyncClockMode == 0)
+            if (arb.SyncClockMode == SyncClockMode.Disabled)
             {
                 // Enable internal clock and disable external
                 picClockSample.Visible = true;
@@ -372,7 +372,7 @@ namespace N6030_Control_Utility
                 intClkOutOpen.Visible = arb.ClockExtSampleClock;
                 arb.IntClkOut = !arb.ClockExtSampleClock;
             }
-            else if (arb.SyncClockMode == 1)
+            else if (arb.SyncClockMode == SyncClockMode.Master)
             {
                 // Disable internal clock and enable external
                 // and the sync(internal)clock out is visible
@@ -474,7 +474,7 @@ namespace N6030_Control_Utility
             UpdateMax(trig4Delay, trigDelayMax);
             UpdateMax(trig6Delay, trigDelayMax);
 
-            trig4Delay.Enabled = arb.SyncClockMode == 0;
+            trig4Delay.Enabled = arb.SyncClockMode == SyncClockMode.Disabled;
         }
 
         private void UpdateMarkerDelayObjects()
@@ -504,7 +504,7 @@ namespace N6030_Control_Utility
             UpdateMin(mkr6Delay, mkrDelayMin);
 
             // Marker 4 delay is the ref clock output in burst mode or internal clock mode.
-            mkr4Delay.Visible = ((arb.SyncClockMode != 1) ||
+            mkr4Delay.Visible = ((arb.SyncClockMode != SyncClockMode.Master) ||
                                 arb.PlayModeBurst);
             
         }
