@@ -24,7 +24,7 @@ namespace N6030_Control_Utility
 				numberFound = 0;
 			}
 			else {
-				numberFound = (int)count;
+				numberFound = count;
 			}
 		}
 

@@ -813,7 +813,7 @@ namespace N6030_Control_Utility
 
 		private void loopCountValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Enter)
+			if (e.KeyData == Keys.Enter)
 			{
 				loopCountValue.Validate();
 			}
@@ -828,7 +828,7 @@ namespace N6030_Control_Utility
 		}
 		private void initFreqValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Enter)
+			if (e.KeyData == Keys.Enter)
 			{
 				initFreqValue.Validate();
 				packet.StartFreq = initFreqValue.Value * freqUnit;
@@ -845,7 +845,7 @@ namespace N6030_Control_Utility
 
 		private void endFreqValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Enter)
+			if (e.KeyData == Keys.Enter)
 			{
 				endFreqValue.Validate();
 				packet.EndFreq = endFreqValue.Value * freqUnit;
@@ -862,7 +862,7 @@ namespace N6030_Control_Utility
 
 		private void freqSlopeValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Enter)
+			if (e.KeyData == Keys.Enter)
 			{
 				freqSlopeValue.Validate();
 				packet.FreqSlope = freqSlopeValue.Value * freqUnit / timeUnit;
@@ -921,7 +921,7 @@ namespace N6030_Control_Utility
 
 		private void initAmplitudeValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if ((e.KeyData == Keys.Enter || e.KeyData == Keys.Enter))
+			if ((e.KeyData == Keys.Enter))
 			{
 				initAmplitudeValue.Validate();
 				packet.StartAmp = initAmplitudeValue.Value;
@@ -978,7 +978,7 @@ namespace N6030_Control_Utility
 
 		private void initPhaseValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Enter)
+			if (e.KeyData == Keys.Enter)
 			{
 				initPhaseValue.Validate();
 				packet.Phase = initPhaseValue.Value;

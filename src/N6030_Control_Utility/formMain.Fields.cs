@@ -1,7 +1,6 @@
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Access = System.Runtime.InteropServices.ComTypes;
 
 namespace N6030_Control_Utility
 {

@@ -244,8 +244,7 @@ namespace N6030_Control_Utility
 		#region comboBox Change Events (Marker)
 		private bool mkrPwAdjIsOk(int selIdx)
 		{
-			bool ret = ((selIdx < 5) || (selIdx == 8)) ? false : true;
-			return (ret);
+			return !((selIdx < 5) || (selIdx == 8));
 		}
 		private void UpdateMarkerPanelEnables()
 		{

@@ -191,8 +191,6 @@ namespace N6030_Control_Utility
 
         private void InitializeScreenObjects()
         {
-            ResourceManager manager = new ResourceManager(typeof(formMain));
-
             // 
             // errorQueDlg
             // 
@@ -354,8 +352,6 @@ namespace N6030_Control_Utility
 
         private void UpdateSyncIn()
         {
-            ResourceManager manager = new ResourceManager(typeof(formMain));
-
             if (arb.SyncClockMode == SyncClockMode.Disabled)
             {
                 // Enable internal clock and disable external
@@ -518,8 +514,8 @@ namespace N6030_Control_Utility
             UpdateIncrement(mkr1Delay, mkrDelayIncrement);
             try
             {
-                UpdateMax(mkr1Delay, (double)mkrDelayMax);
-                UpdateMin(mkr1Delay, (double)mkrDelayMin);
+                UpdateMax(mkr1Delay, mkrDelayMax);
+                UpdateMin(mkr1Delay, mkrDelayMin);
             }
             catch { }
             double mkrDelay, scratchdbl;
