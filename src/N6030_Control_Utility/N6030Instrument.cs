@@ -4939,7 +4939,7 @@ namespace N6030_Control_Utility
             try
             {
                 bool success = true;
-                int samples;
+                int result;
 
                 clearAllWfms();
 
@@ -4976,14 +4976,14 @@ namespace N6030_Control_Utility
                     tempLoops[i] = seq.LoopCount;
                 }
 
-                samples = driver.SetAttributeViInt32(instrHandle, null,
+                result = driver.SetAttributeViInt32(instrHandle, null,
                                                Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_StandardWaveformMode,
                                                (int) Agilent.Api.N6030A.IVI_C.IVI_C_Types.StandardWaveformMode.Advanced_Sequence );
-                if (samples < 0)
+                if (result < 0)
                 {
                     throw new Exception();
                 }
-                if( samples == 0x3FFA4003)
+                if( result == 0x3FFA4003)
                 {
                     isPlaying = false;
                 }
@@ -5211,7 +5211,7 @@ namespace N6030_Control_Utility
                     wfm2HandleArray[i] = segment.wfm2Handle;
                     wfmLengths[i] = segment.wfmLength;
                     loops[i] = seq.LoopCount;
-                    seqTime = ( (double) segment.wfmLength  * System.Convert.ToInt32( seq.LoopCount ) ) / SampleRateClock;
+                    seqTime = ( (double) segment.wfmLength  * seq.LoopCount ) / SampleRateClock;
                     initPhase[i] = seq.InitPhase;
                     initFreq[i] = seq.InitFreq;
                     freqSlope[i] = seq.FreqSlope;
@@ -6124,7 +6124,7 @@ namespace N6030_Control_Utility
 	            }
 
 	                /* file size must be less than 2 G */
-	            if (f.Length > ((long)(Int32.MaxValue)) )
+	            if (f.Length > Int32.MaxValue )
 	            {
                     Errors.Add( -1, "File to large: " + fn );
 		            return 0;
