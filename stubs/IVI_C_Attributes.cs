@@ -25,6 +25,7 @@ namespace Agilent.Api.N6030A.IVI_C
         public const uint IVIA_DataPredistortion = 1250014;                   // module
         public const uint IVIA_ArbitraryWaveformMemoryLimit = 1250015;        // module, read only (samples)
         public const uint IVIA_ArbitraryWaveformQuantum = 1250016;            // module, read only (samples)
+        public const uint IVIA_ArbitraryWaveformSizeMin = 1250035;            // module, read only (samples)
         public const uint IVIA_ArbitraryWaveformHandle = 1250017;             // channel
         public const uint IVIA_ActiveArbSequenceHandle = 1250018;             // channel
         public const uint IVIA_ClockSource = 1250019;                         // module, read only (ConfigureSampleClock)

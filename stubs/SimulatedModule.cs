@@ -164,6 +164,7 @@ namespace Agilent.Api.N6030A.IVI_C
             Add(A.IVIA_DataPredistortion, B, M, true, false);
             Add(A.IVIA_ArbitraryWaveformMemoryLimit, I, M, MemorySamples, true);
             Add(A.IVIA_ArbitraryWaveformQuantum, I, M, Quantum, true);
+            Add(A.IVIA_ArbitraryWaveformSizeMin, I, M, MinimumLength, true);
             Add(A.IVIA_ArbitraryWaveformHandle, I, C, 0, false);
             Add(A.IVIA_ActiveArbSequenceHandle, I, C, 0, false);
             Add(A.IVIA_ClockSource, I, M, (int)Types.ClockSource.Int_Clk, true);

@@ -413,7 +413,7 @@ namespace N6030_Control_Utility
             catch
             {
 				if (ddsMode == true)
-					InterpolationRatio = interpolationRatioMax;
+					InterpolationRatio = N6030_OFFLINE_DDS_INTERPOLATION_RATIO_MAX;
 				else
 					InterpolationRatio = 0;
             }
@@ -666,8 +666,14 @@ namespace N6030_Control_Utility
             Stream TestFileStream = File.Open(stateFilename, FileMode.Create, FileAccess.Write);
             BinaryFormatter serializer = new BinaryFormatter();
 
-            serializer.Serialize(TestFileStream, this);
-            TestFileStream.Close();
+            try
+            {
+                serializer.Serialize(TestFileStream, this);
+            }
+            finally
+            {
+                TestFileStream.Close();
+            }
         }
 
         /// <summary>
@@ -1119,7 +1125,7 @@ namespace N6030_Control_Utility
                 WaveformFiles.WaveformQuantum = waveformQuantum;
 
                 if (driver.GetAttributeViInt32(instrHandle, null,
-                                                Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformQuantum, ref quantum )!= 0)
+                                                Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformSizeMin, ref minSize )!= 0)
                 {
                     throw new Exception();
                 }
@@ -1253,7 +1259,7 @@ namespace N6030_Control_Utility
                 WaveformFiles.WaveformQuantum = waveformQuantum;
 
                 if( driver.GetAttributeViInt32(instrHandle, null,
-                                                Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformQuantum, ref quantum )!= 0)
+                                                Agilent.Api.N6030A.IVI_C.IVI_C_Attributes.IVIA_ArbitraryWaveformSizeMin, ref minSize )!= 0)
                 {
                     throw new Exception();
                 }
@@ -1434,7 +1440,7 @@ namespace N6030_Control_Utility
 		{
 			System.Collections.ArrayList array = new System.Collections.ArrayList();
 
-			for (int i = interpolationRatioMax; i > interpolationRatioMin ; i /=2)
+			for (int i = interpolationRatioMax; i >= interpolationRatioMin ; i /=2)
 			{
 				array.Add(i);
 			}
@@ -1464,6 +1470,12 @@ namespace N6030_Control_Utility
 		/// </summary>
         public void Disconnect()
         {
+			if (isConnected)
+			{
+				driver.Close(instrHandle);
+				instrHandle = 0;
+			}
+
             isConnected = false;
         }
 
@@ -4710,7 +4722,10 @@ namespace N6030_Control_Utility
                     throw new Exception();
                 }
 
-                driver.InitiateGeneration( instrHandle );
+                if (driver.InitiateGeneration( instrHandle ) != 0)
+                {
+                    throw new Exception();
+                }
             }
             catch (Exception )
             {
@@ -5713,7 +5728,7 @@ namespace N6030_Control_Utility
 
 		        /* check to make sure file is a multiple of 16 bytes */
 		        long filesize = fileStream.Length;
-		        if( (filesize & 0x0008) != 0 )
+		        if( (filesize & 0x000F) != 0 )
 		        {
                     throw new System.ArgumentException("File size must be multiple of 16 bytes (8 samples).");
 		        }
@@ -5765,7 +5780,7 @@ namespace N6030_Control_Utility
                 // create a FileStream to open the file, and check for
                 // the existence of the file.
 
-                fileStream = new FileStream(fileName, FileMode.Open);
+                fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 if (fileStream == null)
                 {
                     return null;
@@ -6141,7 +6156,7 @@ namespace N6030_Control_Utility
                 }
 
 	                /* file has to be a multiple of the waveform quantum */
-	            if( (f.Length % waveformQuantum) != 0 )
+	            if( (samples % waveformQuantum) != 0 )
 	            {
                     Errors.Add( -1, "File " + fn + " must contain multiples of " + waveformQuantum + " samples.");
 		            return 0;
